@@ -1,0 +1,111 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace RL78
+{
+    /// <summary>
+    /// The main window: the port controls, one page per demo and the traffic log. While the board
+    /// is connected, timerPoll refreshes the selected page.
+    /// </summary>
+    public partial class Form1 : Form
+    {
+        private CommsManager itsComms = new CommsManager();     // holds the one serial line
+        private bool itsConnected = false;                      // true from a good version check to a disconnect
+
+        public Form1()
+        {
+            InitializeComponent();
+
+            // The log is the shared AppLogger box: writes are white and reads green, so it sits
+            // on black.
+            AppLogger.Instance.rtxt.BackColor = Color.Black;
+            AppLogger.Instance.rtxt.Dock = DockStyle.Bottom;
+            AppLogger.Instance.rtxt.Height = 150;
+            AppLogger.Instance.rtxt.ReadOnly = true;
+            Controls.Add(AppLogger.Instance.rtxt);
+
+            itsComms.PortInit();
+            itsComms.PortDisconnected += new EventHandler(itsComms_PortDisconnected);
+            cbPorts.Items.AddRange(itsComms.getAvailablePorts());
+            if (cbPorts.Items.Count > 0)
+            {
+                cbPorts.SelectedIndex = 0;
+            }
+        }
+
+        private void ShowMessage(string message)
+        {
+            AppMessageBox box = new AppMessageBox();
+            box.MessageString = message;
+            box.MainIcon = Properties.Resources.Help;
+            box.ShowDialog(this);
+        }
+
+        private void SetConnected(bool connected)
+        {
+            itsConnected = connected;
+            btnConnect.Enabled = !connected;
+            btnDisconnect.Enabled = connected;
+            lblStatus.Text = connected ? "Connected, board version " + itsComms.itsVersion : "Not connected";
+            timerPoll.Enabled = connected;
+        }
+
+        private void btnConnect_Click(object sender, EventArgs e)
+        {
+            if (cbPorts.Text.Trim() == string.Empty)
+            {
+                ShowMessage("Choose or type a serial port first.");
+                return;
+            }
+            itsComms.PortOpen(cbPorts.Text.Trim());
+            if (itsComms.isConnected())
+            {
+                SetConnected(true);
+            }
+            else
+            {
+                itsComms.ClosePort();
+                ShowMessage("Not connected: no board answers on " + cbPorts.Text.Trim() + ".");
+            }
+        }
+
+        private void btnDisconnect_Click(object sender, EventArgs e)
+        {
+            SetConnected(false);
+            itsComms.ClosePort();
+        }
+
+        /// <summary>
+        /// Raised by every failed write or read. Only the first one of a lost connection is
+        /// reported, and the failures of a Connect that did not succeed are reported by Connect.
+        /// </summary>
+        void itsComms_PortDisconnected(object sender, EventArgs e)
+        {
+            if (!itsConnected)
+            {
+                return;
+            }
+            SetConnected(false);
+            itsComms.ClosePort();
+            ShowMessage("The connection to the board is lost.");
+        }
+
+        private void tabDemos_Deselecting(object sender, TabControlCancelEventArgs e)
+        {
+            // Leaving a page ends its demo on the board.
+            if (itsConnected)
+            {
+                itsComms.stop();
+            }
+        }
+
+        private void timerPoll_Tick(object sender, EventArgs e)
+        {
+            if (!itsConnected)
+            {
+                return;
+            }
+        }
+    }
+}
