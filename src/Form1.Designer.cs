@@ -35,9 +35,18 @@ namespace RL78
             this.btnDisconnect = new System.Windows.Forms.Button();
             this.lblStatus = new System.Windows.Forms.Label();
             this.tabDemos = new System.Windows.Forms.TabControl();
+            this.tabADC = new System.Windows.Forms.TabPage();
+            this.plotTemperature = new Axmikeplotter.Axmikeplot();
+            this.plotVoltage = new Axmikeplotter.Axmikeplot();
+            this.btnClearTemperature = new System.Windows.Forms.Button();
+            this.btnClearVoltage = new System.Windows.Forms.Button();
+            this.lblVoltage = new System.Windows.Forms.Label();
+            this.lblTemperature = new System.Windows.Forms.Label();
+            this.lblRefVoltage = new System.Windows.Forms.Label();
             this.timerPoll = new System.Windows.Forms.Timer(this.components);
             this.pnlTop.SuspendLayout();
             this.tabDemos.SuspendLayout();
+            this.tabADC.SuspendLayout();
             this.SuspendLayout();
             // 
             // pnlTop
@@ -88,6 +97,7 @@ namespace RL78
             // 
             // tabDemos
             // 
+            this.tabDemos.Controls.Add(this.tabADC);
             this.tabDemos.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabDemos.Location = new System.Drawing.Point(0, 40);
             this.tabDemos.Name = "tabDemos";
@@ -95,6 +105,69 @@ namespace RL78
             this.tabDemos.Size = new System.Drawing.Size(800, 400);
             this.tabDemos.TabIndex = 1;
             this.tabDemos.Deselecting += new System.Windows.Forms.TabControlCancelEventHandler(this.tabDemos_Deselecting);
+            this.tabDemos.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabDemos_Selected);
+            // 
+            // tabADC
+            // 
+            this.tabADC.BackColor = System.Drawing.Color.Black;
+            this.tabADC.Controls.Add(this.plotTemperature);
+            this.tabADC.Controls.Add(this.plotVoltage);
+            this.tabADC.Controls.Add(this.btnClearTemperature);
+            this.tabADC.Controls.Add(this.btnClearVoltage);
+            this.tabADC.Controls.Add(this.lblVoltage);
+            this.tabADC.Controls.Add(this.lblTemperature);
+            this.tabADC.Controls.Add(this.lblRefVoltage);
+            this.tabADC.Name = "tabADC";
+            this.tabADC.Text = "ADC";
+            // 
+            // plotTemperature
+            // 
+            this.plotTemperature.Location = new System.Drawing.Point(10, 10);
+            this.plotTemperature.Name = "plotTemperature";
+            this.plotTemperature.Size = new System.Drawing.Size(370, 250);
+            // 
+            // plotVoltage
+            // 
+            this.plotVoltage.Location = new System.Drawing.Point(400, 10);
+            this.plotVoltage.Name = "plotVoltage";
+            this.plotVoltage.Size = new System.Drawing.Size(370, 250);
+            // 
+            // btnClearTemperature
+            // 
+            this.btnClearTemperature.Location = new System.Drawing.Point(10, 266);
+            this.btnClearTemperature.Name = "btnClearTemperature";
+            this.btnClearTemperature.Size = new System.Drawing.Size(90, 25);
+            this.btnClearTemperature.Text = "Clear";
+            this.btnClearTemperature.Click += new System.EventHandler(this.btnClearTemperature_Click);
+            // 
+            // btnClearVoltage
+            // 
+            this.btnClearVoltage.Location = new System.Drawing.Point(400, 266);
+            this.btnClearVoltage.Name = "btnClearVoltage";
+            this.btnClearVoltage.Size = new System.Drawing.Size(90, 25);
+            this.btnClearVoltage.Text = "Clear";
+            this.btnClearVoltage.Click += new System.EventHandler(this.btnClearVoltage_Click);
+            // 
+            // lblVoltage
+            // 
+            this.lblVoltage.AutoSize = true;
+            this.lblVoltage.Location = new System.Drawing.Point(10, 305);
+            this.lblVoltage.Name = "lblVoltage";
+            this.lblVoltage.Text = "Voltage: -";
+            // 
+            // lblTemperature
+            // 
+            this.lblTemperature.AutoSize = true;
+            this.lblTemperature.Location = new System.Drawing.Point(260, 305);
+            this.lblTemperature.Name = "lblTemperature";
+            this.lblTemperature.Text = "Temperature: -";
+            // 
+            // lblRefVoltage
+            // 
+            this.lblRefVoltage.AutoSize = true;
+            this.lblRefVoltage.Location = new System.Drawing.Point(510, 305);
+            this.lblRefVoltage.Name = "lblRefVoltage";
+            this.lblRefVoltage.Text = "Reference voltage: -";
             // 
             // timerPoll
             // 
@@ -116,6 +189,8 @@ namespace RL78
             this.pnlTop.ResumeLayout(false);
             this.pnlTop.PerformLayout();
             this.tabDemos.ResumeLayout(false);
+            this.tabADC.ResumeLayout(false);
+            this.tabADC.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -129,5 +204,13 @@ namespace RL78
         private System.Windows.Forms.Label lblStatus;
         private System.Windows.Forms.TabControl tabDemos;
         private System.Windows.Forms.Timer timerPoll;
+        private System.Windows.Forms.TabPage tabADC;
+        private Axmikeplotter.Axmikeplot plotTemperature;
+        private Axmikeplotter.Axmikeplot plotVoltage;
+        private System.Windows.Forms.Button btnClearTemperature;
+        private System.Windows.Forms.Button btnClearVoltage;
+        private System.Windows.Forms.Label lblVoltage;
+        private System.Windows.Forms.Label lblTemperature;
+        private System.Windows.Forms.Label lblRefVoltage;
     }
 }

@@ -12,6 +12,7 @@ namespace RL78
     {
         private CommsManager itsComms = new CommsManager();     // holds the one serial line
         private bool itsConnected = false;                      // true from a good version check to a disconnect
+        private ADCDemo itsADC;
 
         public Form1()
         {
@@ -24,6 +25,8 @@ namespace RL78
             AppLogger.Instance.rtxt.Height = 150;
             AppLogger.Instance.rtxt.ReadOnly = true;
             Controls.Add(AppLogger.Instance.rtxt);
+
+            itsADC = new ADCDemo(itsComms, plotTemperature, plotVoltage);
 
             itsComms.PortInit();
             itsComms.PortDisconnected += new EventHandler(itsComms_PortDisconnected);
@@ -100,12 +103,36 @@ namespace RL78
             }
         }
 
+        private void tabDemos_Selected(object sender, TabControlEventArgs e)
+        {
+            if (e.TabPage == tabADC)
+            {
+                itsADC.ReintPlot();
+            }
+        }
+
         private void timerPoll_Tick(object sender, EventArgs e)
         {
             if (!itsConnected)
             {
                 return;
             }
+            if (tabDemos.SelectedTab == tabADC && itsADC.ADCGetData())
+            {
+                lblVoltage.Text = "Voltage: " + itsADC.itsVoltage + " V";
+                lblTemperature.Text = "Temperature: " + itsADC.itsTemperature + " C";
+                lblRefVoltage.Text = "Reference voltage: " + itsADC.itsRefVoltage + " V";
+            }
+        }
+
+        private void btnClearTemperature_Click(object sender, EventArgs e)
+        {
+            itsADC.clearPlot(ADCDemo.GraphType.TEMPERATURE);
+        }
+
+        private void btnClearVoltage_Click(object sender, EventArgs e)
+        {
+            itsADC.clearPlot(ADCDemo.GraphType.VOLTAGE);
         }
     }
 }
