@@ -43,10 +43,23 @@ namespace RL78
             this.lblVoltage = new System.Windows.Forms.Label();
             this.lblTemperature = new System.Windows.Forms.Label();
             this.lblRefVoltage = new System.Windows.Forms.Label();
+            this.tabPower = new System.Windows.Forms.TabPage();
+            this.btnHalt = new System.Windows.Forms.Button();
+            this.btnStopMode = new System.Windows.Forms.Button();
+            this.btnSnooze = new System.Windows.Forms.Button();
+            this.btnRelease = new System.Windows.Forms.Button();
+            this.lblMode = new System.Windows.Forms.Label();
+            this.lblUpper = new System.Windows.Forms.Label();
+            this.lblLower = new System.Windows.Forms.Label();
+            this.lblInterval = new System.Windows.Forms.Label();
+            this.udUpper = new RL78.CtrlUpDown();
+            this.udLower = new RL78.CtrlUpDown();
+            this.udInterval = new RL78.CtrlUpDown();
             this.timerPoll = new System.Windows.Forms.Timer(this.components);
             this.pnlTop.SuspendLayout();
             this.tabDemos.SuspendLayout();
             this.tabADC.SuspendLayout();
+            this.tabPower.SuspendLayout();
             this.SuspendLayout();
             // 
             // pnlTop
@@ -98,6 +111,7 @@ namespace RL78
             // tabDemos
             // 
             this.tabDemos.Controls.Add(this.tabADC);
+            this.tabDemos.Controls.Add(this.tabPower);
             this.tabDemos.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabDemos.Location = new System.Drawing.Point(0, 40);
             this.tabDemos.Name = "tabDemos";
@@ -169,6 +183,107 @@ namespace RL78
             this.lblRefVoltage.Name = "lblRefVoltage";
             this.lblRefVoltage.Text = "Reference voltage: -";
             // 
+            // tabPower
+            // 
+            this.tabPower.BackColor = System.Drawing.Color.Black;
+            this.tabPower.Controls.Add(this.btnHalt);
+            this.tabPower.Controls.Add(this.btnStopMode);
+            this.tabPower.Controls.Add(this.btnSnooze);
+            this.tabPower.Controls.Add(this.btnRelease);
+            this.tabPower.Controls.Add(this.lblMode);
+            this.tabPower.Controls.Add(this.lblUpper);
+            this.tabPower.Controls.Add(this.lblLower);
+            this.tabPower.Controls.Add(this.lblInterval);
+            this.tabPower.Controls.Add(this.udUpper);
+            this.tabPower.Controls.Add(this.udLower);
+            this.tabPower.Controls.Add(this.udInterval);
+            this.tabPower.Name = "tabPower";
+            this.tabPower.Text = "Power";
+            // 
+            // btnHalt
+            // 
+            this.btnHalt.Location = new System.Drawing.Point(10, 10);
+            this.btnHalt.Name = "btnHalt";
+            this.btnHalt.Size = new System.Drawing.Size(90, 25);
+            this.btnHalt.Text = "HALT";
+            this.btnHalt.Click += new System.EventHandler(this.btnHalt_Click);
+            // 
+            // btnStopMode
+            // 
+            this.btnStopMode.Location = new System.Drawing.Point(110, 10);
+            this.btnStopMode.Name = "btnStopMode";
+            this.btnStopMode.Size = new System.Drawing.Size(90, 25);
+            this.btnStopMode.Text = "STOP";
+            this.btnStopMode.Click += new System.EventHandler(this.btnStopMode_Click);
+            // 
+            // btnSnooze
+            // 
+            this.btnSnooze.Location = new System.Drawing.Point(210, 10);
+            this.btnSnooze.Name = "btnSnooze";
+            this.btnSnooze.Size = new System.Drawing.Size(90, 25);
+            this.btnSnooze.Text = "SNOOZE";
+            this.btnSnooze.Click += new System.EventHandler(this.btnSnooze_Click);
+            // 
+            // btnRelease
+            // 
+            this.btnRelease.Location = new System.Drawing.Point(310, 10);
+            this.btnRelease.Name = "btnRelease";
+            this.btnRelease.Size = new System.Drawing.Size(90, 25);
+            this.btnRelease.Text = "Release";
+            this.btnRelease.Click += new System.EventHandler(this.btnRelease_Click);
+            // 
+            // lblMode
+            // 
+            this.lblMode.AutoSize = true;
+            this.lblMode.Location = new System.Drawing.Point(420, 16);
+            this.lblMode.Name = "lblMode";
+            this.lblMode.Text = "Mode: RUNNING";
+            // 
+            // lblUpper
+            // 
+            this.lblUpper.AutoSize = true;
+            this.lblUpper.Location = new System.Drawing.Point(10, 50);
+            this.lblUpper.Name = "lblUpper";
+            this.lblUpper.Text = "Upper (V)";
+            // 
+            // lblLower
+            // 
+            this.lblLower.AutoSize = true;
+            this.lblLower.Location = new System.Drawing.Point(110, 50);
+            this.lblLower.Name = "lblLower";
+            this.lblLower.Text = "Lower (V)";
+            // 
+            // lblInterval
+            // 
+            this.lblInterval.AutoSize = true;
+            this.lblInterval.Location = new System.Drawing.Point(210, 50);
+            this.lblInterval.Name = "lblInterval";
+            this.lblInterval.Text = "Interval";
+            // 
+            // udUpper
+            // 
+            this.udUpper.datatype = RL78.CtrlUpDown.DataType.fraction;
+            this.udUpper.Location = new System.Drawing.Point(20, 70);
+            this.udUpper.MaxValue = 5D;
+            this.udUpper.MinValue = 0D;
+            this.udUpper.Name = "udUpper";
+            // 
+            // udLower
+            // 
+            this.udLower.datatype = RL78.CtrlUpDown.DataType.fraction;
+            this.udLower.Location = new System.Drawing.Point(120, 70);
+            this.udLower.MaxValue = 5D;
+            this.udLower.MinValue = 0D;
+            this.udLower.Name = "udLower";
+            // 
+            // udInterval
+            // 
+            this.udInterval.datatype = RL78.CtrlUpDown.DataType.integer;
+            this.udInterval.Location = new System.Drawing.Point(220, 70);
+            this.udInterval.MaxValue = 60D;
+            this.udInterval.MinValue = 1D;
+            this.udInterval.Name = "udInterval";
+            // 
             // timerPoll
             // 
             this.timerPoll.Interval = 1000;
@@ -191,6 +306,8 @@ namespace RL78
             this.tabDemos.ResumeLayout(false);
             this.tabADC.ResumeLayout(false);
             this.tabADC.PerformLayout();
+            this.tabPower.ResumeLayout(false);
+            this.tabPower.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -212,5 +329,17 @@ namespace RL78
         private System.Windows.Forms.Label lblVoltage;
         private System.Windows.Forms.Label lblTemperature;
         private System.Windows.Forms.Label lblRefVoltage;
+        private System.Windows.Forms.TabPage tabPower;
+        private System.Windows.Forms.Button btnHalt;
+        private System.Windows.Forms.Button btnStopMode;
+        private System.Windows.Forms.Button btnSnooze;
+        private System.Windows.Forms.Button btnRelease;
+        private System.Windows.Forms.Label lblMode;
+        private System.Windows.Forms.Label lblUpper;
+        private System.Windows.Forms.Label lblLower;
+        private System.Windows.Forms.Label lblInterval;
+        private RL78.CtrlUpDown udUpper;
+        private RL78.CtrlUpDown udLower;
+        private RL78.CtrlUpDown udInterval;
     }
 }

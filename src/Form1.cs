@@ -13,6 +13,7 @@ namespace RL78
         private CommsManager itsComms = new CommsManager();     // holds the one serial line
         private bool itsConnected = false;                      // true from a good version check to a disconnect
         private ADCDemo itsADC;
+        private PwrDemo itsPwr;
 
         public Form1()
         {
@@ -27,9 +28,23 @@ namespace RL78
             Controls.Add(AppLogger.Instance.rtxt);
 
             itsADC = new ADCDemo(itsComms, plotTemperature, plotVoltage);
+            itsPwr = new PwrDemo(itsComms);
+            // Mono does not draw a bordered AutoSize label again with TextRenderer once its tab
+            // page has been hidden, so the up-down values are drawn with GDI+ text.
+            foreach (CtrlUpDown upDown in new CtrlUpDown[] { udUpper, udLower, udInterval })
+            {
+                ((Label)upDown.Controls["lblVal"]).UseCompatibleTextRendering = true;
+            }
+            udUpper.CurrentValue = 3.0;
+            udUpper.update();
+            udLower.CurrentValue = 2.0;
+            udLower.update();
+            udInterval.CurrentValue = 5;
+            udInterval.update();
 
             itsComms.PortInit();
             itsComms.PortDisconnected += new EventHandler(itsComms_PortDisconnected);
+            itsComms.SnoozeReleased += new EventHandler(itsComms_SnoozeReleased);
             cbPorts.Items.AddRange(itsComms.getAvailablePorts());
             if (cbPorts.Items.Count > 0)
             {
@@ -133,6 +148,50 @@ namespace RL78
         private void btnClearVoltage_Click(object sender, EventArgs e)
         {
             itsADC.clearPlot(ADCDemo.GraphType.VOLTAGE);
+        }
+
+        private void btnHalt_Click(object sender, EventArgs e)
+        {
+            itsPwr.SetMode(PwrDemo.PwrModes.HALT);
+            lblMode.Text = "Mode: HALT";
+        }
+
+        private void btnStopMode_Click(object sender, EventArgs e)
+        {
+            itsPwr.SetMode(PwrDemo.PwrModes.STOP);
+            lblMode.Text = "Mode: STOP";
+        }
+
+        private void btnSnooze_Click(object sender, EventArgs e)
+        {
+            itsPwr.itsTriggerIntervals = (int)udInterval.CurrentValue;
+            itsPwr.itsUpperTriggerVoltage = udUpper.CurrentValue;
+            itsPwr.itsLowerTriggerVoltage = udLower.CurrentValue;
+            itsPwr.SetMode(PwrDemo.PwrModes.SNOOZE);
+            lblMode.Text = "Mode: SNOOZE";
+            try
+            {
+                itsComms.setEvent();
+            }
+            catch (NotImplementedException)
+            {
+                // Mono's SerialPort has no DataReceived, so the release report cannot arrive.
+                lblMode.Text += " (no release report on this host)";
+            }
+        }
+
+        private void btnRelease_Click(object sender, EventArgs e)
+        {
+            itsPwr.ReleaseMode();
+            lblMode.Text = "Mode: RUNNING";
+        }
+
+        /// <summary>
+        /// Raised on the serial port's worker thread, so the label is set on the UI thread.
+        /// </summary>
+        void itsComms_SnoozeReleased(object sender, EventArgs e)
+        {
+            BeginInvoke(new MethodInvoker(delegate { lblMode.Text = "Mode: RUNNING (released from SNOOZE)"; }));
         }
     }
 }

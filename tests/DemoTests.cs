@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using Axmikeplotter;
 using Xunit;
 
@@ -35,6 +36,37 @@ namespace RL78.Tests
             Assert.Equal(1, voltagePlot.pointcount);
             Assert.Equal(2.5, voltagePlot.ydata, 6);
             Assert.Equal(2, temperaturePlot.pointcount);
+        }
+
+        private static string LastLogLine(int back)
+        {
+            string[] lines = AppLogger.Instance.rtxt.Lines.Where(line => line.Trim() != string.Empty).ToArray();
+            return lines[lines.Length - 1 - back].Trim();
+        }
+
+        [Fact]
+        public void SnoozeSendsTheWindowAsWholeAndTenthsAndReleaseWakesTheBoard()
+        {
+            PwrDemo power = new PwrDemo(itsBoard.Comms);
+            power.itsTriggerIntervals = 5;
+            power.itsUpperTriggerVoltage = 2.7;
+            power.itsLowerTriggerVoltage = 1.2;
+            power.SetMode(PwrDemo.PwrModes.SNOOZE);
+            Assert.Equal("83 05 02 70 01 20", LastLogLine(1));
+            Assert.Equal("83 13 10", LastLogLine(0));
+            power.ReleaseMode();
+            Assert.Equal("82 13 10", LastLogLine(0));
+            Assert.True(itsBoard.Comms.isConnected());
+        }
+
+        [Fact]
+        public void HaltThenReleaseLeavesTheBoardAnswering()
+        {
+            PwrDemo power = new PwrDemo(itsBoard.Comms);
+            power.SetMode(PwrDemo.PwrModes.HALT);
+            Assert.Equal("81 02", LastLogLine(1));
+            power.ReleaseMode();
+            Assert.True(itsBoard.Comms.isConnected());
         }
     }
 }
