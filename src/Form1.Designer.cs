@@ -55,11 +55,22 @@ namespace RL78
             this.udUpper = new RL78.CtrlUpDown();
             this.udLower = new RL78.CtrlUpDown();
             this.udInterval = new RL78.CtrlUpDown();
+            this.tabSelfTest = new System.Windows.Forms.TabPage();
+            this.chkCRC = new System.Windows.Forms.CheckBox();
+            this.lblCRC = new System.Windows.Forms.Label();
+            this.btnAutoCRC = new System.Windows.Forms.Button();
+            this.lblAutoCRC = new System.Windows.Forms.Label();
+            this.chkClock = new System.Windows.Forms.CheckBox();
+            this.lblClock = new System.Windows.Forms.Label();
+            this.lblGuard = new System.Windows.Forms.Label();
+            this.cbGuard = new System.Windows.Forms.ComboBox();
+            this.btnGuard = new System.Windows.Forms.Button();
             this.timerPoll = new System.Windows.Forms.Timer(this.components);
             this.pnlTop.SuspendLayout();
             this.tabDemos.SuspendLayout();
             this.tabADC.SuspendLayout();
             this.tabPower.SuspendLayout();
+            this.tabSelfTest.SuspendLayout();
             this.SuspendLayout();
             // 
             // pnlTop
@@ -112,6 +123,7 @@ namespace RL78
             // 
             this.tabDemos.Controls.Add(this.tabADC);
             this.tabDemos.Controls.Add(this.tabPower);
+            this.tabDemos.Controls.Add(this.tabSelfTest);
             this.tabDemos.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabDemos.Location = new System.Drawing.Point(0, 40);
             this.tabDemos.Name = "tabDemos";
@@ -284,6 +296,93 @@ namespace RL78
             this.udInterval.MinValue = 1D;
             this.udInterval.Name = "udInterval";
             // 
+            // tabSelfTest
+            // 
+            this.tabSelfTest.BackColor = System.Drawing.Color.Black;
+            this.tabSelfTest.Controls.Add(this.chkCRC);
+            this.tabSelfTest.Controls.Add(this.lblCRC);
+            this.tabSelfTest.Controls.Add(this.btnAutoCRC);
+            this.tabSelfTest.Controls.Add(this.lblAutoCRC);
+            this.tabSelfTest.Controls.Add(this.chkClock);
+            this.tabSelfTest.Controls.Add(this.lblClock);
+            this.tabSelfTest.Controls.Add(this.lblGuard);
+            this.tabSelfTest.Controls.Add(this.cbGuard);
+            this.tabSelfTest.Controls.Add(this.btnGuard);
+            this.tabSelfTest.Name = "tabSelfTest";
+            this.tabSelfTest.Text = "Self test";
+            // 
+            // chkCRC
+            // 
+            this.chkCRC.AutoSize = true;
+            this.chkCRC.Location = new System.Drawing.Point(10, 14);
+            this.chkCRC.Name = "chkCRC";
+            this.chkCRC.Text = "Normal CRC";
+            this.chkCRC.CheckedChanged += new System.EventHandler(this.chkCRC_CheckedChanged);
+            // 
+            // lblCRC
+            // 
+            this.lblCRC.AutoSize = true;
+            this.lblCRC.Location = new System.Drawing.Point(160, 16);
+            this.lblCRC.Name = "lblCRC";
+            this.lblCRC.Text = "CRC: -";
+            // 
+            // btnAutoCRC
+            // 
+            this.btnAutoCRC.Location = new System.Drawing.Point(10, 50);
+            this.btnAutoCRC.Name = "btnAutoCRC";
+            this.btnAutoCRC.Size = new System.Drawing.Size(130, 25);
+            this.btnAutoCRC.Text = "Automatic CRC";
+            this.btnAutoCRC.Click += new System.EventHandler(this.btnAutoCRC_Click);
+            // 
+            // lblAutoCRC
+            // 
+            this.lblAutoCRC.AutoSize = true;
+            this.lblAutoCRC.Location = new System.Drawing.Point(160, 56);
+            this.lblAutoCRC.Name = "lblAutoCRC";
+            this.lblAutoCRC.Text = "Automatic CRC: -";
+            // 
+            // chkClock
+            // 
+            this.chkClock.AutoSize = true;
+            this.chkClock.Location = new System.Drawing.Point(10, 94);
+            this.chkClock.Name = "chkClock";
+            this.chkClock.Text = "Clock";
+            this.chkClock.CheckedChanged += new System.EventHandler(this.chkClock_CheckedChanged);
+            // 
+            // lblClock
+            // 
+            this.lblClock.AutoSize = true;
+            this.lblClock.Location = new System.Drawing.Point(160, 96);
+            this.lblClock.Name = "lblClock";
+            this.lblClock.Text = "Clock: -";
+            // 
+            // lblGuard
+            // 
+            this.lblGuard.AutoSize = true;
+            this.lblGuard.Location = new System.Drawing.Point(10, 140);
+            this.lblGuard.Name = "lblGuard";
+            this.lblGuard.Text = "Guard mode";
+            // 
+            // cbGuard
+            // 
+            this.cbGuard.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbGuard.Items.AddRange(new object[] {
+            "0",
+            "1",
+            "2",
+            "3"});
+            this.cbGuard.Location = new System.Drawing.Point(100, 136);
+            this.cbGuard.Name = "cbGuard";
+            this.cbGuard.Size = new System.Drawing.Size(50, 21);
+            // 
+            // btnGuard
+            // 
+            this.btnGuard.Location = new System.Drawing.Point(160, 134);
+            this.btnGuard.Name = "btnGuard";
+            this.btnGuard.Size = new System.Drawing.Size(90, 25);
+            this.btnGuard.Text = "Set guard";
+            this.btnGuard.Click += new System.EventHandler(this.btnGuard_Click);
+            // 
             // timerPoll
             // 
             this.timerPoll.Interval = 1000;
@@ -308,6 +407,8 @@ namespace RL78
             this.tabADC.PerformLayout();
             this.tabPower.ResumeLayout(false);
             this.tabPower.PerformLayout();
+            this.tabSelfTest.ResumeLayout(false);
+            this.tabSelfTest.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -341,5 +442,15 @@ namespace RL78
         private RL78.CtrlUpDown udUpper;
         private RL78.CtrlUpDown udLower;
         private RL78.CtrlUpDown udInterval;
+        private System.Windows.Forms.TabPage tabSelfTest;
+        private System.Windows.Forms.CheckBox chkCRC;
+        private System.Windows.Forms.Label lblCRC;
+        private System.Windows.Forms.Button btnAutoCRC;
+        private System.Windows.Forms.Label lblAutoCRC;
+        private System.Windows.Forms.CheckBox chkClock;
+        private System.Windows.Forms.Label lblClock;
+        private System.Windows.Forms.Label lblGuard;
+        private System.Windows.Forms.ComboBox cbGuard;
+        private System.Windows.Forms.Button btnGuard;
     }
 }

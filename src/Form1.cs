@@ -14,6 +14,7 @@ namespace RL78
         private bool itsConnected = false;                      // true from a good version check to a disconnect
         private ADCDemo itsADC;
         private PwrDemo itsPwr;
+        private SelfTestDemo itsSelfTest;
 
         public Form1()
         {
@@ -29,6 +30,8 @@ namespace RL78
 
             itsADC = new ADCDemo(itsComms, plotTemperature, plotVoltage);
             itsPwr = new PwrDemo(itsComms);
+            itsSelfTest = new SelfTestDemo(itsComms);
+            cbGuard.SelectedIndex = 0;
             // Mono does not draw a bordered AutoSize label again with TextRenderer once its tab
             // page has been hidden, so the up-down values are drawn with GDI+ text.
             foreach (CtrlUpDown upDown in new CtrlUpDown[] { udUpper, udLower, udInterval })
@@ -138,6 +141,17 @@ namespace RL78
                 lblTemperature.Text = "Temperature: " + itsADC.itsTemperature + " C";
                 lblRefVoltage.Text = "Reference voltage: " + itsADC.itsRefVoltage + " V";
             }
+            if (tabDemos.SelectedTab == tabSelfTest && itsSelfTest.itsCRCEnabled)
+            {
+                itsSelfTest.getCRC(1);
+                lblCRC.Text = String.Format("CRC: PC 0x{0:X4}, board 0x{1:X4}, {2}", itsSelfTest.itsCRCNormal, itsSelfTest.RLCRCResult,
+                    itsSelfTest.itsCRCNormal == itsSelfTest.RLCRCResult ? "match" : "MISMATCH");
+            }
+            if (tabDemos.SelectedTab == tabSelfTest && itsSelfTest.itsClockEnabled)
+            {
+                itsSelfTest.getClock();
+                lblClock.Text = String.Format("Clock: {0} Hz, min {1} Hz, max {2} Hz", itsSelfTest.itsClockFrequency, itsSelfTest.itsFreqMin, itsSelfTest.itsFreqMax);
+            }
         }
 
         private void btnClearTemperature_Click(object sender, EventArgs e)
@@ -192,6 +206,34 @@ namespace RL78
         void itsComms_SnoozeReleased(object sender, EventArgs e)
         {
             BeginInvoke(new MethodInvoker(delegate { lblMode.Text = "Mode: RUNNING (released from SNOOZE)"; }));
+        }
+
+        private void chkCRC_CheckedChanged(object sender, EventArgs e)
+        {
+            if (chkCRC.Checked)
+            {
+                itsSelfTest.NCRCenable();
+            }
+            else
+            {
+                itsSelfTest.NRCdisable();
+            }
+        }
+
+        private void btnAutoCRC_Click(object sender, EventArgs e)
+        {
+            itsSelfTest.getCRC(2);
+            lblAutoCRC.Text = String.Format("Automatic CRC: 0x{0:X4}", itsSelfTest.itsCRCAutomatic);
+        }
+
+        private void chkClock_CheckedChanged(object sender, EventArgs e)
+        {
+            itsSelfTest.itsClockEnabled = chkClock.Checked;
+        }
+
+        private void btnGuard_Click(object sender, EventArgs e)
+        {
+            itsSelfTest.setGuard((byte)cbGuard.SelectedIndex);
         }
     }
 }

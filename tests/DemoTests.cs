@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Collections.Generic;
 using System.Linq;
 using Axmikeplotter;
 using Xunit;
@@ -67,6 +68,30 @@ namespace RL78.Tests
             Assert.Equal("81 02", LastLogLine(1));
             power.ReleaseMode();
             Assert.True(itsBoard.Comms.isConnected());
+        }
+
+        [Fact]
+        public void NormalCrcOfTheBoardsDataMatchesTheBoardsCrc()
+        {
+            SelfTestDemo selfTest = new SelfTestDemo(itsBoard.Comms);
+            selfTest.getCRC(1);
+            Assert.StartsWith("97 13 10", LastLogLine(0));
+            Assert.Equal(selfTest.RLCRCResult, selfTest.itsCRCNormal);
+        }
+
+        [Fact]
+        public void ClockMinimumAndMaximumHoldTheReadingsTaken()
+        {
+            SelfTestDemo selfTest = new SelfTestDemo(itsBoard.Comms);
+            List<uint> readings = new List<uint>();
+            for (int i = 0; i < 4; i++)
+            {
+                selfTest.getClock();
+                readings.Add(selfTest.itsClockFrequency);
+            }
+            Assert.All(readings, hz => Assert.InRange(hz, 31000000u, 33000000u));
+            Assert.Equal(readings.Min(), selfTest.itsFreqMin);
+            Assert.Equal(readings.Max(), selfTest.itsFreqMax);
         }
     }
 }
