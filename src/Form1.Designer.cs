@@ -65,12 +65,22 @@ namespace RL78
             this.lblGuard = new System.Windows.Forms.Label();
             this.cbGuard = new System.Windows.Forms.ComboBox();
             this.btnGuard = new System.Windows.Forms.Button();
+            this.tabFlash = new System.Windows.Forms.TabPage();
+            this.rtbFlash = new System.Windows.Forms.RichTextBox();
+            this.btnRead = new System.Windows.Forms.Button();
+            this.btnEnable = new System.Windows.Forms.Button();
+            this.btnDisable = new System.Windows.Forms.Button();
+            this.lblRAM = new System.Windows.Forms.Label();
+            this.txtRAM = new System.Windows.Forms.TextBox();
+            this.btnSetRAM = new System.Windows.Forms.Button();
+            this.btnGetRAM = new System.Windows.Forms.Button();
             this.timerPoll = new System.Windows.Forms.Timer(this.components);
             this.pnlTop.SuspendLayout();
             this.tabDemos.SuspendLayout();
             this.tabADC.SuspendLayout();
             this.tabPower.SuspendLayout();
             this.tabSelfTest.SuspendLayout();
+            this.tabFlash.SuspendLayout();
             this.SuspendLayout();
             // 
             // pnlTop
@@ -124,6 +134,7 @@ namespace RL78
             this.tabDemos.Controls.Add(this.tabADC);
             this.tabDemos.Controls.Add(this.tabPower);
             this.tabDemos.Controls.Add(this.tabSelfTest);
+            this.tabDemos.Controls.Add(this.tabFlash);
             this.tabDemos.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabDemos.Location = new System.Drawing.Point(0, 40);
             this.tabDemos.Name = "tabDemos";
@@ -383,6 +394,84 @@ namespace RL78
             this.btnGuard.Text = "Set guard";
             this.btnGuard.Click += new System.EventHandler(this.btnGuard_Click);
             // 
+            // tabFlash
+            // 
+            this.tabFlash.BackColor = System.Drawing.Color.Black;
+            this.tabFlash.Controls.Add(this.rtbFlash);
+            this.tabFlash.Controls.Add(this.btnRead);
+            this.tabFlash.Controls.Add(this.btnEnable);
+            this.tabFlash.Controls.Add(this.btnDisable);
+            this.tabFlash.Controls.Add(this.lblRAM);
+            this.tabFlash.Controls.Add(this.txtRAM);
+            this.tabFlash.Controls.Add(this.btnSetRAM);
+            this.tabFlash.Controls.Add(this.btnGetRAM);
+            this.tabFlash.Name = "tabFlash";
+            this.tabFlash.Text = "Flash";
+            // 
+            // rtbFlash
+            // 
+            this.rtbFlash.BackColor = System.Drawing.Color.Black;
+            this.rtbFlash.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rtbFlash.ForeColor = System.Drawing.Color.White;
+            this.rtbFlash.Location = new System.Drawing.Point(10, 10);
+            this.rtbFlash.Name = "rtbFlash";
+            this.rtbFlash.ReadOnly = true;
+            this.rtbFlash.Size = new System.Drawing.Size(560, 90);
+            this.rtbFlash.Text = "";
+            // 
+            // btnRead
+            // 
+            this.btnRead.Location = new System.Drawing.Point(590, 10);
+            this.btnRead.Name = "btnRead";
+            this.btnRead.Size = new System.Drawing.Size(90, 25);
+            this.btnRead.Text = "Read";
+            this.btnRead.Click += new System.EventHandler(this.btnRead_Click);
+            // 
+            // btnEnable
+            // 
+            this.btnEnable.Location = new System.Drawing.Point(590, 40);
+            this.btnEnable.Name = "btnEnable";
+            this.btnEnable.Size = new System.Drawing.Size(90, 25);
+            this.btnEnable.Text = "Enable";
+            this.btnEnable.Click += new System.EventHandler(this.btnEnable_Click);
+            // 
+            // btnDisable
+            // 
+            this.btnDisable.Location = new System.Drawing.Point(590, 70);
+            this.btnDisable.Name = "btnDisable";
+            this.btnDisable.Size = new System.Drawing.Size(90, 25);
+            this.btnDisable.Text = "Disable";
+            this.btnDisable.Click += new System.EventHandler(this.btnDisable_Click);
+            // 
+            // lblRAM
+            // 
+            this.lblRAM.AutoSize = true;
+            this.lblRAM.Location = new System.Drawing.Point(10, 124);
+            this.lblRAM.Name = "lblRAM";
+            this.lblRAM.Text = "RAM bytes (hex)";
+            // 
+            // txtRAM
+            // 
+            this.txtRAM.Location = new System.Drawing.Point(130, 120);
+            this.txtRAM.Name = "txtRAM";
+            this.txtRAM.Size = new System.Drawing.Size(250, 20);
+            // 
+            // btnSetRAM
+            // 
+            this.btnSetRAM.Location = new System.Drawing.Point(390, 118);
+            this.btnSetRAM.Name = "btnSetRAM";
+            this.btnSetRAM.Size = new System.Drawing.Size(90, 25);
+            this.btnSetRAM.Text = "Set RAM";
+            this.btnSetRAM.Click += new System.EventHandler(this.btnSetRAM_Click);
+            // 
+            // btnGetRAM
+            // 
+            this.btnGetRAM.Location = new System.Drawing.Point(490, 118);
+            this.btnGetRAM.Name = "btnGetRAM";
+            this.btnGetRAM.Size = new System.Drawing.Size(90, 25);
+            this.btnGetRAM.Text = "Get RAM";
+            this.btnGetRAM.Click += new System.EventHandler(this.btnGetRAM_Click);
+            // 
             // timerPoll
             // 
             this.timerPoll.Interval = 1000;
@@ -409,6 +498,8 @@ namespace RL78
             this.tabPower.PerformLayout();
             this.tabSelfTest.ResumeLayout(false);
             this.tabSelfTest.PerformLayout();
+            this.tabFlash.ResumeLayout(false);
+            this.tabFlash.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -452,5 +543,14 @@ namespace RL78
         private System.Windows.Forms.Label lblGuard;
         private System.Windows.Forms.ComboBox cbGuard;
         private System.Windows.Forms.Button btnGuard;
+        private System.Windows.Forms.TabPage tabFlash;
+        private System.Windows.Forms.RichTextBox rtbFlash;
+        private System.Windows.Forms.Button btnRead;
+        private System.Windows.Forms.Button btnEnable;
+        private System.Windows.Forms.Button btnDisable;
+        private System.Windows.Forms.Label lblRAM;
+        private System.Windows.Forms.TextBox txtRAM;
+        private System.Windows.Forms.Button btnSetRAM;
+        private System.Windows.Forms.Button btnGetRAM;
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace RL78
@@ -15,6 +17,7 @@ namespace RL78
         private ADCDemo itsADC;
         private PwrDemo itsPwr;
         private SelfTestDemo itsSelfTest;
+        private FlashDemo itsFlash;
 
         public Form1()
         {
@@ -32,6 +35,8 @@ namespace RL78
             itsPwr = new PwrDemo(itsComms);
             itsSelfTest = new SelfTestDemo(itsComms);
             cbGuard.SelectedIndex = 0;
+            itsFlash = new FlashDemo(itsComms);
+            itsFlash.rtb = rtbFlash;
             // Mono does not draw a bordered AutoSize label again with TextRenderer once its tab
             // page has been hidden, so the up-down values are drawn with GDI+ text.
             foreach (CtrlUpDown upDown in new CtrlUpDown[] { udUpper, udLower, udInterval })
@@ -152,6 +157,10 @@ namespace RL78
                 itsSelfTest.getClock();
                 lblClock.Text = String.Format("Clock: {0} Hz, min {1} Hz, max {2} Hz", itsSelfTest.itsClockFrequency, itsSelfTest.itsFreqMin, itsSelfTest.itsFreqMax);
             }
+            if (tabDemos.SelectedTab == tabFlash && itsFlash.isEnabled)
+            {
+                itsFlash.Read();
+            }
         }
 
         private void btnClearTemperature_Click(object sender, EventArgs e)
@@ -234,6 +243,46 @@ namespace RL78
         private void btnGuard_Click(object sender, EventArgs e)
         {
             itsSelfTest.setGuard((byte)cbGuard.SelectedIndex);
+        }
+
+        private void btnRead_Click(object sender, EventArgs e)
+        {
+            itsFlash.Read();
+        }
+
+        private void btnEnable_Click(object sender, EventArgs e)
+        {
+            itsFlash.Enable();
+            itsFlash.isEnabled = true;
+        }
+
+        private void btnDisable_Click(object sender, EventArgs e)
+        {
+            itsFlash.Disable();
+            itsFlash.isEnabled = false;
+        }
+
+        private void btnSetRAM_Click(object sender, EventArgs e)
+        {
+            string[] parts = txtRAM.Text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            byte[] bytes = new byte[8];
+            bool valid = parts.Length == 8;
+            for (int i = 0; valid && i < 8; i++)
+            {
+                valid = parts[i].Length <= 2 && byte.TryParse(parts[i], NumberStyles.HexNumber, CultureInfo.InvariantCulture, out bytes[i]);
+            }
+            if (!valid)
+            {
+                ShowMessage("Type 8 RAM bytes in hex, for example 01 02 0A FF 10 20 30 40.");
+                return;
+            }
+            itsFlash.SetRAM(bytes);
+        }
+
+        private void btnGetRAM_Click(object sender, EventArgs e)
+        {
+            itsFlash.GetRAM();
+            txtRAM.Text = String.Join(" ", itsFlash.itsRAM.Select(b => b.ToString("X2")).ToArray());
         }
     }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Globalization;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using Axmikeplotter;
 using Xunit;
 
@@ -92,6 +94,38 @@ namespace RL78.Tests
             Assert.All(readings, hz => Assert.InRange(hz, 31000000u, 33000000u));
             Assert.Equal(readings.Min(), selfTest.itsFreqMin);
             Assert.Equal(readings.Max(), selfTest.itsFreqMax);
+        }
+
+        [Fact]
+        public void FlashReadAfterEnableMarksExactlyTheChangedGroupsRed()
+        {
+            FlashDemo flash = new FlashDemo(itsBoard.Comms);
+            flash.rtb = new RichTextBox();
+            flash.Enable();
+            string before = flash.rtb.Text;
+            flash.Read();
+            string after = flash.rtb.Text;
+            int changed = 0;
+            for (int group = 0; group < 16; group++)
+            {
+                int start = (group / 4) * 49 + (group % 4) * 12;
+                bool differs = before.Substring(start, 11) != after.Substring(start, 11);
+                flash.rtb.Select(start, 11);
+                Assert.Equal(differs ? Color.Red.ToArgb() : Color.RoyalBlue.ToArgb(), flash.rtb.SelectionColor.ToArgb());
+                changed += differs ? 1 : 0;
+            }
+            Assert.InRange(changed, 1, 15);
+            flash.Disable();
+        }
+
+        [Fact]
+        public void RamBytesSetComeBackFromGet()
+        {
+            FlashDemo flash = new FlashDemo(itsBoard.Comms);
+            byte[] bytes = { 0x01, 0x02, 0x0A, 0xFF, 0x10, 0x20, 0x30, 0x40 };
+            flash.SetRAM(bytes);
+            flash.GetRAM();
+            Assert.Equal(bytes, flash.itsRAM);
         }
     }
 }
