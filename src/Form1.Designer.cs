@@ -74,6 +74,28 @@ namespace RL78
             this.txtRAM = new System.Windows.Forms.TextBox();
             this.btnSetRAM = new System.Windows.Forms.Button();
             this.btnGetRAM = new System.Windows.Forms.Button();
+            this.tabRTC = new System.Windows.Forms.TabPage();
+            this.txtTime = new System.Windows.Forms.TextBox();
+            this.txtDate = new System.Windows.Forms.TextBox();
+            this.btnSync = new System.Windows.Forms.Button();
+            this.lblAlarmHour = new System.Windows.Forms.Label();
+            this.lblAlarmMinute = new System.Windows.Forms.Label();
+            this.udAlarmHour = new RL78.CtrlUpDown();
+            this.udAlarmMinute = new RL78.CtrlUpDown();
+            this.chkSun = new System.Windows.Forms.CheckBox();
+            this.chkMon = new System.Windows.Forms.CheckBox();
+            this.chkTue = new System.Windows.Forms.CheckBox();
+            this.chkWed = new System.Windows.Forms.CheckBox();
+            this.chkThu = new System.Windows.Forms.CheckBox();
+            this.chkFri = new System.Windows.Forms.CheckBox();
+            this.chkSat = new System.Windows.Forms.CheckBox();
+            this.btnSetAlarm = new System.Windows.Forms.Button();
+            this.btnStopAlarm = new System.Windows.Forms.Button();
+            this.lblAlarmState = new System.Windows.Forms.Label();
+            this.cbIntervals = new System.Windows.Forms.ComboBox();
+            this.btnSetInterrupt = new System.Windows.Forms.Button();
+            this.btnDisableInterrupt = new System.Windows.Forms.Button();
+            this.lblInterruptState = new System.Windows.Forms.Label();
             this.timerPoll = new System.Windows.Forms.Timer(this.components);
             this.pnlTop.SuspendLayout();
             this.tabDemos.SuspendLayout();
@@ -81,6 +103,7 @@ namespace RL78
             this.tabPower.SuspendLayout();
             this.tabSelfTest.SuspendLayout();
             this.tabFlash.SuspendLayout();
+            this.tabRTC.SuspendLayout();
             this.SuspendLayout();
             // 
             // pnlTop
@@ -135,6 +158,7 @@ namespace RL78
             this.tabDemos.Controls.Add(this.tabPower);
             this.tabDemos.Controls.Add(this.tabSelfTest);
             this.tabDemos.Controls.Add(this.tabFlash);
+            this.tabDemos.Controls.Add(this.tabRTC);
             this.tabDemos.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabDemos.Location = new System.Drawing.Point(0, 40);
             this.tabDemos.Name = "tabDemos";
@@ -472,6 +496,187 @@ namespace RL78
             this.btnGetRAM.Text = "Get RAM";
             this.btnGetRAM.Click += new System.EventHandler(this.btnGetRAM_Click);
             // 
+            // tabRTC
+            // 
+            this.tabRTC.BackColor = System.Drawing.Color.Black;
+            this.tabRTC.Controls.Add(this.txtTime);
+            this.tabRTC.Controls.Add(this.txtDate);
+            this.tabRTC.Controls.Add(this.btnSync);
+            this.tabRTC.Controls.Add(this.lblAlarmHour);
+            this.tabRTC.Controls.Add(this.lblAlarmMinute);
+            this.tabRTC.Controls.Add(this.udAlarmHour);
+            this.tabRTC.Controls.Add(this.udAlarmMinute);
+            this.tabRTC.Controls.Add(this.chkSun);
+            this.tabRTC.Controls.Add(this.chkMon);
+            this.tabRTC.Controls.Add(this.chkTue);
+            this.tabRTC.Controls.Add(this.chkWed);
+            this.tabRTC.Controls.Add(this.chkThu);
+            this.tabRTC.Controls.Add(this.chkFri);
+            this.tabRTC.Controls.Add(this.chkSat);
+            this.tabRTC.Controls.Add(this.btnSetAlarm);
+            this.tabRTC.Controls.Add(this.btnStopAlarm);
+            this.tabRTC.Controls.Add(this.lblAlarmState);
+            this.tabRTC.Controls.Add(this.cbIntervals);
+            this.tabRTC.Controls.Add(this.btnSetInterrupt);
+            this.tabRTC.Controls.Add(this.btnDisableInterrupt);
+            this.tabRTC.Controls.Add(this.lblInterruptState);
+            this.tabRTC.Name = "tabRTC";
+            this.tabRTC.Text = "RTC";
+            // 
+            // txtTime
+            // 
+            this.txtTime.Location = new System.Drawing.Point(10, 12);
+            this.txtTime.Name = "txtTime";
+            this.txtTime.ReadOnly = true;
+            this.txtTime.Size = new System.Drawing.Size(100, 20);
+            // 
+            // txtDate
+            // 
+            this.txtDate.Location = new System.Drawing.Point(120, 12);
+            this.txtDate.Name = "txtDate";
+            this.txtDate.ReadOnly = true;
+            this.txtDate.Size = new System.Drawing.Size(100, 20);
+            // 
+            // btnSync
+            // 
+            this.btnSync.Location = new System.Drawing.Point(230, 10);
+            this.btnSync.Name = "btnSync";
+            this.btnSync.Size = new System.Drawing.Size(90, 25);
+            this.btnSync.Text = "Sync";
+            this.btnSync.Click += new System.EventHandler(this.btnSync_Click);
+            // 
+            // lblAlarmHour
+            // 
+            this.lblAlarmHour.AutoSize = true;
+            this.lblAlarmHour.Location = new System.Drawing.Point(10, 50);
+            this.lblAlarmHour.Name = "lblAlarmHour";
+            this.lblAlarmHour.Text = "Hour";
+            // 
+            // lblAlarmMinute
+            // 
+            this.lblAlarmMinute.AutoSize = true;
+            this.lblAlarmMinute.Location = new System.Drawing.Point(60, 50);
+            this.lblAlarmMinute.Name = "lblAlarmMinute";
+            this.lblAlarmMinute.Text = "Minute";
+            // 
+            // udAlarmHour
+            // 
+            this.udAlarmHour.datatype = RL78.CtrlUpDown.DataType.integer;
+            this.udAlarmHour.Location = new System.Drawing.Point(14, 70);
+            this.udAlarmHour.MaxValue = 23D;
+            this.udAlarmHour.MinValue = 0D;
+            this.udAlarmHour.Name = "udAlarmHour";
+            // 
+            // udAlarmMinute
+            // 
+            this.udAlarmMinute.datatype = RL78.CtrlUpDown.DataType.integer;
+            this.udAlarmMinute.Location = new System.Drawing.Point(64, 70);
+            this.udAlarmMinute.MaxValue = 59D;
+            this.udAlarmMinute.MinValue = 0D;
+            this.udAlarmMinute.Name = "udAlarmMinute";
+            // 
+            // chkSun
+            // 
+            this.chkSun.AutoSize = true;
+            this.chkSun.Location = new System.Drawing.Point(120, 74);
+            this.chkSun.Name = "chkSun";
+            this.chkSun.Text = "Sun";
+            // 
+            // chkMon
+            // 
+            this.chkMon.AutoSize = true;
+            this.chkMon.Location = new System.Drawing.Point(175, 74);
+            this.chkMon.Name = "chkMon";
+            this.chkMon.Text = "Mon";
+            // 
+            // chkTue
+            // 
+            this.chkTue.AutoSize = true;
+            this.chkTue.Location = new System.Drawing.Point(230, 74);
+            this.chkTue.Name = "chkTue";
+            this.chkTue.Text = "Tue";
+            // 
+            // chkWed
+            // 
+            this.chkWed.AutoSize = true;
+            this.chkWed.Location = new System.Drawing.Point(285, 74);
+            this.chkWed.Name = "chkWed";
+            this.chkWed.Text = "Wed";
+            // 
+            // chkThu
+            // 
+            this.chkThu.AutoSize = true;
+            this.chkThu.Location = new System.Drawing.Point(340, 74);
+            this.chkThu.Name = "chkThu";
+            this.chkThu.Text = "Thu";
+            // 
+            // chkFri
+            // 
+            this.chkFri.AutoSize = true;
+            this.chkFri.Location = new System.Drawing.Point(395, 74);
+            this.chkFri.Name = "chkFri";
+            this.chkFri.Text = "Fri";
+            // 
+            // chkSat
+            // 
+            this.chkSat.AutoSize = true;
+            this.chkSat.Location = new System.Drawing.Point(450, 74);
+            this.chkSat.Name = "chkSat";
+            this.chkSat.Text = "Sat";
+            // 
+            // btnSetAlarm
+            // 
+            this.btnSetAlarm.Location = new System.Drawing.Point(120, 110);
+            this.btnSetAlarm.Name = "btnSetAlarm";
+            this.btnSetAlarm.Size = new System.Drawing.Size(110, 25);
+            this.btnSetAlarm.Text = "Set Alarm";
+            this.btnSetAlarm.Click += new System.EventHandler(this.btnSetAlarm_Click);
+            // 
+            // btnStopAlarm
+            // 
+            this.btnStopAlarm.Location = new System.Drawing.Point(240, 110);
+            this.btnStopAlarm.Name = "btnStopAlarm";
+            this.btnStopAlarm.Size = new System.Drawing.Size(110, 25);
+            this.btnStopAlarm.Text = "Stop Alarm";
+            this.btnStopAlarm.Click += new System.EventHandler(this.btnStopAlarm_Click);
+            // 
+            // lblAlarmState
+            // 
+            this.lblAlarmState.AutoSize = true;
+            this.lblAlarmState.Location = new System.Drawing.Point(370, 116);
+            this.lblAlarmState.Name = "lblAlarmState";
+            this.lblAlarmState.Text = "Alarm: off";
+            // 
+            // cbIntervals
+            // 
+            this.cbIntervals.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbIntervals.Location = new System.Drawing.Point(10, 202);
+            this.cbIntervals.Name = "cbIntervals";
+            this.cbIntervals.Size = new System.Drawing.Size(120, 21);
+            // 
+            // btnSetInterrupt
+            // 
+            this.btnSetInterrupt.Location = new System.Drawing.Point(140, 200);
+            this.btnSetInterrupt.Name = "btnSetInterrupt";
+            this.btnSetInterrupt.Size = new System.Drawing.Size(130, 25);
+            this.btnSetInterrupt.Text = "Set Interrupt";
+            this.btnSetInterrupt.Click += new System.EventHandler(this.btnSetInterrupt_Click);
+            // 
+            // btnDisableInterrupt
+            // 
+            this.btnDisableInterrupt.Location = new System.Drawing.Point(280, 200);
+            this.btnDisableInterrupt.Name = "btnDisableInterrupt";
+            this.btnDisableInterrupt.Size = new System.Drawing.Size(150, 25);
+            this.btnDisableInterrupt.Text = "Disable Interrupt";
+            this.btnDisableInterrupt.Click += new System.EventHandler(this.btnDisableInterrupt_Click);
+            // 
+            // lblInterruptState
+            // 
+            this.lblInterruptState.AutoSize = true;
+            this.lblInterruptState.Location = new System.Drawing.Point(440, 206);
+            this.lblInterruptState.Name = "lblInterruptState";
+            this.lblInterruptState.Text = "Interrupt: off";
+            // 
             // timerPoll
             // 
             this.timerPoll.Interval = 1000;
@@ -500,6 +705,8 @@ namespace RL78
             this.tabSelfTest.PerformLayout();
             this.tabFlash.ResumeLayout(false);
             this.tabFlash.PerformLayout();
+            this.tabRTC.ResumeLayout(false);
+            this.tabRTC.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -552,5 +759,27 @@ namespace RL78
         private System.Windows.Forms.TextBox txtRAM;
         private System.Windows.Forms.Button btnSetRAM;
         private System.Windows.Forms.Button btnGetRAM;
+        private System.Windows.Forms.TabPage tabRTC;
+        private System.Windows.Forms.TextBox txtTime;
+        private System.Windows.Forms.TextBox txtDate;
+        private System.Windows.Forms.Button btnSync;
+        private System.Windows.Forms.Label lblAlarmHour;
+        private System.Windows.Forms.Label lblAlarmMinute;
+        private RL78.CtrlUpDown udAlarmHour;
+        private RL78.CtrlUpDown udAlarmMinute;
+        private System.Windows.Forms.CheckBox chkSun;
+        private System.Windows.Forms.CheckBox chkMon;
+        private System.Windows.Forms.CheckBox chkTue;
+        private System.Windows.Forms.CheckBox chkWed;
+        private System.Windows.Forms.CheckBox chkThu;
+        private System.Windows.Forms.CheckBox chkFri;
+        private System.Windows.Forms.CheckBox chkSat;
+        private System.Windows.Forms.Button btnSetAlarm;
+        private System.Windows.Forms.Button btnStopAlarm;
+        private System.Windows.Forms.Label lblAlarmState;
+        private System.Windows.Forms.ComboBox cbIntervals;
+        private System.Windows.Forms.Button btnSetInterrupt;
+        private System.Windows.Forms.Button btnDisableInterrupt;
+        private System.Windows.Forms.Label lblInterruptState;
     }
 }

@@ -18,6 +18,8 @@ namespace RL78
         private PwrDemo itsPwr;
         private SelfTestDemo itsSelfTest;
         private FlashDemo itsFlash;
+        private RTCDemo itsRTC;
+        private CheckBox[] itsDays;                             // Sunday first: bit i of the alarm's day mask
 
         public Form1()
         {
@@ -37,11 +39,20 @@ namespace RL78
             cbGuard.SelectedIndex = 0;
             itsFlash = new FlashDemo(itsComms);
             itsFlash.rtb = rtbFlash;
+            itsRTC = new RTCDemo(itsComms);
+            itsRTC.itstxtTime = txtTime;
+            itsRTC.itstxtDate = txtDate;
+            itsRTC.cbIntervals = cbIntervals;
+            cbIntervals.Items.AddRange(Enum.GetNames(typeof(RTCDemo.Intervals)));
+            cbIntervals.SelectedIndex = 0;
+            itsDays = new CheckBox[] { chkSun, chkMon, chkTue, chkWed, chkThu, chkFri, chkSat };
             // Mono does not draw a bordered AutoSize label again with TextRenderer once its tab
-            // page has been hidden, so the up-down values are drawn with GDI+ text.
-            foreach (CtrlUpDown upDown in new CtrlUpDown[] { udUpper, udLower, udInterval })
+            // page has been hidden, so the up-down values are drawn with GDI+ text, sized anew.
+            foreach (CtrlUpDown upDown in new CtrlUpDown[] { udUpper, udLower, udInterval, udAlarmHour, udAlarmMinute })
             {
+                upDown.Controls["lblVal"].Text = string.Empty;
                 ((Label)upDown.Controls["lblVal"]).UseCompatibleTextRendering = true;
+                upDown.update();
             }
             udUpper.CurrentValue = 3.0;
             udUpper.update();
@@ -160,6 +171,13 @@ namespace RL78
             if (tabDemos.SelectedTab == tabFlash && itsFlash.isEnabled)
             {
                 itsFlash.Read();
+            }
+            if (tabDemos.SelectedTab == tabRTC && itsRTC.GetTime())
+            {
+                lblAlarmState.Text = itsRTC.itsAlarmState ? "Alarm: ON" : "Alarm: off";
+                lblAlarmState.ForeColor = itsRTC.itsAlarmState ? Color.Lime : Color.Gray;
+                lblInterruptState.Text = itsRTC.itsInterruptState ? "Interrupt: ON" : "Interrupt: off";
+                lblInterruptState.ForeColor = itsRTC.itsInterruptState ? Color.Lime : Color.Gray;
             }
         }
 
@@ -283,6 +301,43 @@ namespace RL78
         {
             itsFlash.GetRAM();
             txtRAM.Text = String.Join(" ", itsFlash.itsRAM.Select(b => b.ToString("X2")).ToArray());
+        }
+
+        private void btnSync_Click(object sender, EventArgs e)
+        {
+            itsRTC.SetTime();
+        }
+
+        private void btnSetAlarm_Click(object sender, EventArgs e)
+        {
+            itsRTC.itsAlarmHour = (int)udAlarmHour.CurrentValue;
+            itsRTC.itsAlarmMinute = (int)udAlarmMinute.CurrentValue;
+            itsRTC.itsDayofWeek = 0;
+            for (int day = 0; day < 7; day++)
+            {
+                if (itsDays[day].Checked)
+                {
+                    itsRTC.itsDayofWeek |= (byte)(1 << day);
+                }
+            }
+            itsRTC.SetAlarm();
+        }
+
+        private void btnStopAlarm_Click(object sender, EventArgs e)
+        {
+            itsRTC.StopAlarm();
+        }
+
+        private void btnSetInterrupt_Click(object sender, EventArgs e)
+        {
+            itsRTC.itsInterruptIntervals = (int)Enum.Parse(typeof(RTCDemo.Intervals), cbIntervals.Text);
+            itsRTC.SetInterrupt();
+        }
+
+        private void btnDisableInterrupt_Click(object sender, EventArgs e)
+        {
+            itsRTC.itsInterruptIntervals = (int)Enum.Parse(typeof(RTCDemo.Intervals), cbIntervals.Text);
+            itsRTC.DisableInterrupt();
         }
     }
 }

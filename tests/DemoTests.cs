@@ -127,5 +127,50 @@ namespace RL78.Tests
             flash.GetRAM();
             Assert.Equal(bytes, flash.itsRAM);
         }
+
+        private RTCDemo NewRTC()
+        {
+            RTCDemo rtc = new RTCDemo(itsBoard.Comms);
+            rtc.itstxtTime = new TextBox();
+            rtc.itstxtDate = new TextBox();
+            return rtc;
+        }
+
+        [Fact]
+        public void TimeSetFromThePcComesBackAsTodaysDateAndTime()
+        {
+            RTCDemo rtc = NewRTC();
+            rtc.SetTime();
+            Assert.True(rtc.GetTime());
+            DateTime now = DateTime.Now;
+            Assert.Equal(now.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture), rtc.itstxtDate.Text);
+            TimeSpan shown = TimeSpan.ParseExact(rtc.itstxtTime.Text, "hh\\:mm\\:ss", CultureInfo.InvariantCulture);
+            Assert.InRange((now.TimeOfDay - shown).TotalSeconds, -1, 5);
+        }
+
+        [Fact]
+        public void AlarmAndInterruptStatesFollowWhatIsSetAndStopped()
+        {
+            RTCDemo rtc = NewRTC();
+            rtc.itsAlarmHour = 7;
+            rtc.itsAlarmMinute = 30;
+            rtc.itsDayofWeek = 0x22;
+            rtc.SetAlarm();
+            Assert.Equal("35 30 07 34 01", LastLogLine(1));
+            rtc.GetTime();
+            Assert.True(rtc.itsAlarmState);
+            Assert.False(rtc.itsInterruptState);
+            rtc.itsInterruptIntervals = (int)RTCDemo.Intervals.OneMinute;
+            rtc.SetInterrupt();
+            rtc.GetTime();
+            Assert.True(rtc.itsAlarmState && rtc.itsInterruptState);
+            rtc.StopAlarm();
+            rtc.GetTime();
+            Assert.False(rtc.itsAlarmState);
+            Assert.True(rtc.itsInterruptState);
+            rtc.DisableInterrupt();
+            rtc.GetTime();
+            Assert.False(rtc.itsAlarmState || rtc.itsInterruptState);
+        }
     }
 }
