@@ -653,6 +653,7 @@ namespace RL78
             this.cbIntervals.Location = new System.Drawing.Point(10, 202);
             this.cbIntervals.Name = "cbIntervals";
             this.cbIntervals.Size = new System.Drawing.Size(120, 21);
+            this.cbIntervals.SelectedIndexChanged += new System.EventHandler(this.cbIntervals_SelectedIndexChanged);
             // 
             // btnSetInterrupt
             // 

@@ -328,15 +328,18 @@ namespace RL78
             itsRTC.StopAlarm();
         }
 
-        private void btnSetInterrupt_Click(object sender, EventArgs e)
+        private void cbIntervals_SelectedIndexChanged(object sender, EventArgs e)
         {
             itsRTC.itsInterruptIntervals = (int)Enum.Parse(typeof(RTCDemo.Intervals), cbIntervals.Text);
+        }
+
+        private void btnSetInterrupt_Click(object sender, EventArgs e)
+        {
             itsRTC.SetInterrupt();
         }
 
         private void btnDisableInterrupt_Click(object sender, EventArgs e)
         {
-            itsRTC.itsInterruptIntervals = (int)Enum.Parse(typeof(RTCDemo.Intervals), cbIntervals.Text);
             itsRTC.DisableInterrupt();
         }
     }
