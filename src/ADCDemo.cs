@@ -42,9 +42,11 @@ namespace RL78
 
             if (itsComms.Write2Port(dataRx, 1))
             {
-                // The read result is not checked. The method returns true whenever the write
-                // succeeded.
-                itsComms.ReadPort(ref dataRx, 15);
+                // Without a full reply nothing is stored or plotted, and false is returned.
+                if (!itsComms.ReadPort(ref dataRx, 15))
+                {
+                    return false;
+                }
                 // Any parse or plot exception is swallowed. When that happens, earlier fields and
                 // graphs may already hold the new reading.
                 try

@@ -237,8 +237,7 @@ namespace RL78
         }
 
         /// <summary>
-        /// Returns true unless an exception escapes. Write2Port and ReadPort report failure by
-        /// return value, which is not used here.
+        /// Returns true when the stop command was written and its 3-byte reply read.
         /// </summary>
         public bool stop()
         {
@@ -247,12 +246,9 @@ namespace RL78
             byte[] readBuffer = new byte[8];             // readbuffer declaration
             try
             {
-                status = true;
-
                 writeBuffer[0] = 0x10;                      // stop command
                
-                Write2Port(writeBuffer,1);
-                ReadPort(ref readBuffer,3);
+                status = Write2Port(writeBuffer,1) && ReadPort(ref readBuffer,3);
 
             }
             catch        // exception
@@ -269,6 +265,10 @@ namespace RL78
         public void PortOpen(string port)
         {
             string str = string.Empty;
+            if (Comms.IsOpen && Comms.PortName != port)
+            {
+                Comms.Close();                          // the name can only be set on a closed port
+            }
             Comms.PortName = port;
             if (!Comms.IsOpen)
             {

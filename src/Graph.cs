@@ -35,7 +35,7 @@ namespace RL78
         }
         public void addLine(int index, ColorConstants clr)
         {
-            plt.pointindex = index;
+            plt.lineindex = index;
             plt.linecolor = clr;
         }
         public void update(double value)

@@ -69,10 +69,9 @@ namespace RL78
             switch(type)
             {
                 case 1:                                     // CRC in Normal mode
-                if (itsComms.Write2Port(readBuffer, 2))     // sending 2 bytes to device
+                if (!itsComms.Write2Port(readBuffer, 2) || !itsComms.ReadPort(ref readBuffer, 71))  // sending 2 bytes, receiving 71
                 {
-                    itsComms.ReadPort(ref readBuffer, 71);  // receiving 71 bytes from device
-
+                    break;                                  // no reply: the last results stay
                 }
                 // claculateCRC bit-reverses bytes 3 to 66 of readBuffer in place. The CRC bytes at
                 // 67 and 68 lie outside that range, so reading them afterwards is unaffected.
@@ -82,9 +81,9 @@ namespace RL78
 
                 break;
                 case 2:                                                 // CRC in Automatic mode
-                if (itsComms.Write2Port(readBuffer, 2))                 // sending 2 bytes to device
+                if (!itsComms.Write2Port(readBuffer, 2) || !itsComms.ReadPort(ref readBuffer, 7))   // sending 2 bytes, receiving 7
                 {
-                    itsComms.ReadPort(ref readBuffer, 7);               // receiving 7 bytes from device
+                    break;                                              // no reply: the last result stays
                 }
                 itsCRCAutomatic = BitConverter.ToUInt16(readBuffer, 3);
                 break;
@@ -99,11 +98,11 @@ namespace RL78
 
             readBuffer[0] = 0x63;                     // Clock command
             
-            if (itsComms.Write2Port(readBuffer, 1)){
-                itsComms.ReadPort(ref readBuffer, 9);
+            // Without a reply the last reading, minimum and maximum stay as they were.
+            if (!itsComms.Write2Port(readBuffer, 1) || !itsComms.ReadPort(ref readBuffer, 9)){
+                return;
             }
-            // Four bytes from offset 3, low byte first: 00 24 F4 00 gives 16000000. If the write
-            // fails those bytes stay zero, and 0 is then taken as the new minimum.
+            // Four bytes from offset 3, low byte first: 00 24 F4 00 gives 16000000.
             itsClockFrequency = BitConverter.ToUInt32(readBuffer, 3);      // calculate the clockFrequency
 
             if (itsClockFrequency < itsFreqMin)

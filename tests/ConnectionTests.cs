@@ -17,6 +17,12 @@ namespace RL78.Tests
         {
             Assert.True(itsBoard.Comms.isConnected());
             Assert.Equal("1.0", itsBoard.Comms.itsVersion);
+
+            // Switching to a port nobody serves leaves the port closed; switching back connects.
+            itsBoard.Comms.PortOpen(itsBoard.Link + "-none");
+            Assert.False(itsBoard.Comms.isConnected());
+            itsBoard.Comms.PortOpen(itsBoard.Link);
+            Assert.True(itsBoard.Comms.isConnected());
         }
 
         [Fact]

@@ -41,6 +41,29 @@ namespace RL78.Tests
             Assert.Equal(2, temperaturePlot.pointcount);
         }
 
+        [Fact]
+        public void ReadingsStayWhenTheHaltedBoardDoesNotAnswer()
+        {
+            Axmikeplot voltagePlot = new Axmikeplot();
+            ADCDemo adc = new ADCDemo(itsBoard.Comms, new Axmikeplot(), voltagePlot);
+            SelfTestDemo selfTest = new SelfTestDemo(itsBoard.Comms);
+            adc.ADCGetData();
+            selfTest.getCRC(1);
+            selfTest.getClock();
+            ushort crc = selfTest.itsCRCNormal;
+            uint clock = selfTest.itsClockFrequency;
+            PwrDemo power = new PwrDemo(itsBoard.Comms);
+            power.SetMode(PwrDemo.PwrModes.HALT);
+            Assert.False(adc.ADCGetData());
+            Assert.Equal("02.50", adc.itsVoltage);
+            Assert.Equal(1, voltagePlot.pointindex);
+            selfTest.getCRC(1);
+            Assert.Equal(crc, selfTest.itsCRCNormal);
+            selfTest.getClock();
+            Assert.Equal(clock, selfTest.itsFreqMin);
+            power.ReleaseMode();
+        }
+
         private static string LastLogLine(int back)
         {
             string[] lines = AppLogger.Instance.rtxt.Lines.Where(line => line.Trim() != string.Empty).ToArray();

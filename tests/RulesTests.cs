@@ -1,7 +1,10 @@
 using System;
+using System.Drawing;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using Axmikeplotter;
+using VBRUN;
 using Xunit;
 
 namespace RL78.Tests
@@ -15,6 +18,18 @@ namespace RL78.Tests
             Assert.Equal(0x2189, new CRC().claculateCRC(bytes, 1, 9));
             Assert.Equal((byte)'x', bytes[0]);
             Assert.Equal(0x8C, bytes[1]);   // '1' = 0x31 reversed
+        }
+
+        [Fact]
+        public void GraphLineChoiceKeepsThePointsInOrder()
+        {
+            Axmikeplot plot = new Axmikeplot();
+            Graph graph = new Graph(plot, Color.Black, Color.Gray, "Temperature");
+            graph.update(1);
+            graph.update(2);
+            graph.addLine(0, ColorConstants.vbWhite);
+            graph.update(3);
+            Assert.Equal(4, plot.pointcount);
         }
 
         private static CtrlUpDown NewUpDown(CtrlUpDown.DataType type, double min, double max, double value)
