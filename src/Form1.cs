@@ -46,6 +46,9 @@ namespace RL78
             cbIntervals.Items.AddRange(Enum.GetNames(typeof(RTCDemo.Intervals)));
             cbIntervals.SelectedIndex = 0;
             itsDays = new CheckBox[] { chkSun, chkMon, chkTue, chkWed, chkThu, chkFri, chkSat };
+            udUpper.CurrentValue = 3.0;
+            udLower.CurrentValue = 2.0;
+            udInterval.CurrentValue = 5;
             // Mono does not draw a bordered AutoSize label again with TextRenderer once its tab
             // page has been hidden, so the up-down values are drawn with GDI+ text, sized anew.
             foreach (CtrlUpDown upDown in new CtrlUpDown[] { udUpper, udLower, udInterval, udAlarmHour, udAlarmMinute })
@@ -54,12 +57,6 @@ namespace RL78
                 ((Label)upDown.Controls["lblVal"]).UseCompatibleTextRendering = true;
                 upDown.update();
             }
-            udUpper.CurrentValue = 3.0;
-            udUpper.update();
-            udLower.CurrentValue = 2.0;
-            udLower.update();
-            udInterval.CurrentValue = 5;
-            udInterval.update();
 
             itsComms.PortInit();
             itsComms.PortDisconnected += new EventHandler(itsComms_PortDisconnected);
