@@ -72,7 +72,7 @@ namespace RL78
             else { return false; }
 
         }
-        public void ReintPlot()
+        public void ReinitPlot()
         {
             // Restarts both graphs at 0. clearPlot instead restarts one graph at its last reading.
             TempGraph.reInit(0d);

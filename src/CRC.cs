@@ -50,7 +50,7 @@ namespace RL78
                 crc_table[i] = remainder;   // store the final remainder value in the lookup table
             }
         }
-        public ushort claculateCRC( Byte[] bytes, int start, int length)
+        public ushort calculateCRC( Byte[] bytes, int start, int length)
         {
             ushort remainder = 0;
             // start to start+length-1 must lie inside bytes. A length of 0 returns 0.

@@ -138,7 +138,7 @@ namespace RL78
         {
             if (e.TabPage == tabADC)
             {
-                itsADC.ReintPlot();
+                itsADC.ReinitPlot();
             }
         }
 
@@ -240,7 +240,7 @@ namespace RL78
             }
             else
             {
-                itsSelfTest.NRCdisable();
+                itsSelfTest.NCRCdisable();
             }
         }
 

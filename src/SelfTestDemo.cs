@@ -47,7 +47,7 @@ namespace RL78
             itsCRCEnabled = true;       // enable crc
         }
 
-        public void NRCdisable()
+        public void NCRCdisable()
         {
             itsCRCEnabled = false;      // disable crc
         }
@@ -73,9 +73,9 @@ namespace RL78
                 {
                     break;                                  // no reply: the last results stay
                 }
-                // claculateCRC bit-reverses bytes 3 to 66 of readBuffer in place. The CRC bytes at
+                // calculateCRC bit-reverses bytes 3 to 66 of readBuffer in place. The CRC bytes at
                 // 67 and 68 lie outside that range, so reading them afterwards is unaffected.
-                itsCRCNormal = itsCRC.claculateCRC(readBuffer,3,64);    // calculate CRC for verification from the received bytes
+                itsCRCNormal = itsCRC.calculateCRC(readBuffer,3,64);    // calculate CRC for verification from the received bytes
                 // BitConverter reads little-endian here: bytes 0x34, 0x12 give 0x1234.
                 RLCRCResult = BitConverter.ToUInt16(readBuffer, 67);
 

@@ -15,7 +15,7 @@ namespace RL78.Tests
         public void CrcGivesTheCheckValueAndReversesTheBytesItReads()
         {
             byte[] bytes = Encoding.ASCII.GetBytes("x123456789");
-            Assert.Equal(0x2189, new CRC().claculateCRC(bytes, 1, 9));
+            Assert.Equal(0x2189, new CRC().calculateCRC(bytes, 1, 9));
             Assert.Equal((byte)'x', bytes[0]);
             Assert.Equal(0x8C, bytes[1]);   // '1' = 0x31 reversed
         }
