@@ -51,19 +51,14 @@ namespace RL78
                 // graphs may already hold the new reading.
                 try
                 {
-                    itsVoltage = string.Empty;
                     /*Use to String Format method to print formatted data*/
                     itsVoltage = String.Format("{0:00}", dataRx[3]) + "." + String.Format("{0:00}", dataRx[4]);
                     // InvariantCulture makes "." parse as the decimal point under any user locale.
                     voltage = Convert.ToDouble(itsVoltage, System.Globalization.CultureInfo.InvariantCulture);
-                    itsTemperature = string.Empty;
                     itsTemperature = String.Format("{0:00}", dataRx[7]) + "." + String.Format("{0:00}", dataRx[8]);
                     temperature = Convert.ToDouble(itsTemperature, System.Globalization.CultureInfo.InvariantCulture);
-                    DateTime now = DateTime.Now;
-                    TimeSpan timeRun = now.Subtract(itsStartTime);
                     TempGraph.update(temperature);
                     ADCGraph.update(voltage);
-                    itsRefVoltage = string.Empty;
                     itsRefVoltage = String.Format("{0:00}", dataRx[11]) + "." + String.Format("{0:00}", dataRx[12]);
                 }
                 catch { }

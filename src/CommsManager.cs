@@ -124,8 +124,6 @@ namespace RL78
                         // "200".
                         readData += String.Format("{0:00}", data);
                         readData += " ";
-                        status = true;
-                       
                     }
                     catch
                     {
@@ -264,7 +262,6 @@ namespace RL78
         /// </summary>
         public void PortOpen(string port)
         {
-            string str = string.Empty;
             if (Comms.IsOpen && Comms.PortName != port)
             {
                 Comms.Close();                          // the name can only be set on a closed port

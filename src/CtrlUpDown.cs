@@ -201,7 +201,7 @@ namespace RL78
                         {
                             // The sum is not rounded, so accumulated error stays in itsValue. Only
                             // the display and the wrap test round it.
-                            itsValue = itsValue + (double)0.1;
+                            itsValue = itsValue + 0.1;
                             lblVal.Text = itsValue.ToString("N1");
                             break;
                         }
@@ -241,7 +241,7 @@ namespace RL78
                         }
                     case DataType.fraction:
                         {
-                            itsValue = itsValue - (double)0.1;
+                            itsValue = itsValue - 0.1;
                             lblVal.Text = itsValue.ToString("N1");
                             break;
                         }

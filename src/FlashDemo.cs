@@ -48,7 +48,6 @@ namespace RL78
             rtb.Clear();
             for (int j = 0; j < 4; j++)
             {
-                readData = string.Empty;
                 for (int k = 0; k < 4; k++)
                 {
                     readData = string.Empty;
@@ -159,7 +158,6 @@ namespace RL78
         /// </summary>
         public void SetRAM(byte[] bytes2Send)
         {
-            string readData = string.Empty;
             byte[] readBuffer = new byte[16];       // read buffer
             readBuffer[0] = 0x71;                   // Read Specific Command
 
@@ -179,7 +177,6 @@ namespace RL78
         /// </summary>
         public void GetRAM()
         {
-            string readData = string.Empty;
             byte[] readBuffer = new byte[16];       // read buffer
             readBuffer[0] = 0x72;                   // Read all RAM data Command
 

@@ -40,8 +40,7 @@ namespace RL78
         }
         public void update(double value)
         {
-            DateTime now = DateTime.Now;
-            TimeSpan timeRun = now.Subtract(itsStartTime);
+            TimeSpan timeRun = DateTime.Now.Subtract(itsStartTime);
             plt.incrplot = true;
             plt.dontdraw = true;
             // Each update advances the point index by one. reInit sets it back to 0.

@@ -32,7 +32,6 @@ namespace RL78
         /// </summary>
         public void SetMode(PwrModes pwrMode)
         {
-            string str = string.Empty;
             byte[] dataTx = new byte[8];
             string strVoltage;
             byte byVoltageVal;
@@ -91,7 +90,6 @@ namespace RL78
 
         public void ReleaseMode()
         {
-            string str = string.Empty;
             byte[] dataTx = new byte[4];
 
             // The leading 255 precedes command 82 and its argument 3. All three bytes are sent.

@@ -25,7 +25,7 @@ namespace RL78
         /// Max starts at 0 and min at the largest uint, so the first reading sets both.
         /// </summary>
         public uint itsFreqMax = 0;
-        public uint itsFreqMin = 0xffffffff;
+        public uint itsFreqMin = uint.MaxValue;
 
         public enum CRCType
         {
@@ -59,12 +59,10 @@ namespace RL78
         /// </summary>
         public void getCRC(byte type)
         {
-            string readData = string.Empty;
-
             byte[] readBuffer = new byte[80];                // to send or receive bytes to RL78
 
             readBuffer[0] = 0x61;                           // CC value
-            readBuffer[1] = (byte)type;                     //  CRC type 
+            readBuffer[1] = type;                           //  CRC type 
 
             switch(type)
             {
@@ -120,8 +118,6 @@ namespace RL78
         /// </summary>
         public void setGuard(byte mode)
         {
-            string readData = string.Empty;             // debugging
-
             byte[] readBuffer = new byte[4];
 
             readBuffer[0] = 0x62;                   // guard command
