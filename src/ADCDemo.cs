@@ -17,7 +17,6 @@ namespace RL78
         public string itsTemperature;
         public string itsRefVoltage;
         private CommsManager itsComms;
-        private DateTime itsStartTime;
         private double temperature;
         private double voltage;
         public enum GraphType : int
@@ -29,7 +28,6 @@ namespace RL78
             itsComms = port;
             TempGraph = new Graph(graph1, System.Drawing.Color.Black, System.Drawing.Color.Gray, "Temperature");
             ADCGraph = new Graph(graph2, System.Drawing.Color.Black, System.Drawing.Color.Gray, "External Voltage");
-            itsStartTime = DateTime.Now;
             itsVoltage = "0.00";
             itsTemperature = "0.00";
         }
